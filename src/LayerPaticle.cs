@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class LayerPaticle : MonoBehaviour {
+	public string layerName;
+	public int _layerIndex;
+	// Use this for initialization
+	void Start () {
+		((Renderer)GetComponent <ParticleSystem> ().GetComponent <Renderer> ()).sortingLayerName = layerName;
+		((Renderer)GetComponent <ParticleSystem> ().GetComponent <Renderer> ()).sortingOrder = _layerIndex;
+	}
+
+}
