@@ -35,11 +35,11 @@ public static class Scenes {
 		return go;
 	}
 	// Fills the digit prefab fields Diem0 to Diem9, or Diem0do to Diem9do.
-	static void Digits(HienThiDiem display, string suffix, string tag) {
+	static void Digits(string suffix, string tag, params HienThiDiem[] displays) {
 		for (int i = 0; i < 10; i++) {
 			GameObject digit = Prefab("Diem" + i + suffix, tag);
 			if (suffix == "") { digit.AddComponent<DiemSo>(); }
-			typeof(HienThiDiem).GetField("Diem" + i + suffix).SetValue(display, digit);
+			foreach (HienThiDiem display in displays) { typeof(HienThiDiem).GetField("Diem" + i + suffix).SetValue(display, digit); }
 		}
 	}
 
@@ -86,7 +86,7 @@ public static class Scenes {
 		HienThiDiem score = Place("HienThiDiem", 0f, 4.3f).AddComponent<HienThiDiem>();
 		score.vtDiem = new Vector3(0f, 4.3f, 0f);
 		score.nenDiem = Prefab("NenDiem");
-		Digits(score, "", "SoDiemChay");
+		Digits("", "SoDiemChay", score);
 
 		Place("GoiAmchimhot", 0f, 0f).AddComponent<GoiAmchimhot>().amChimHot = ShortLived("AmChimHot", 3f, "AmChimHot");
 		Place("QuangCao", 0f, 0f).AddComponent<QuangCao>();
@@ -180,11 +180,10 @@ public static class Scenes {
 		HienThiDiem end = Prefab("DiemDo", parent: menu, y: 1.5f).AddComponent<HienThiDiem>();
 		end.loai = 1;
 		end.vtDiem = new Vector3(0f, 1.5f, 0f);
-		Digits(end, "do", "Untagged");
 		HienThiDiem best = Prefab("MaxDiem", parent: menu, y: 0.5f).AddComponent<HienThiDiem>();
 		best.loai = 2;
 		best.vtDiem = new Vector3(0f, 0.5f, 0f);
-		Digits(best, "do", "Untagged");
+		Digits("do", "Untagged", end, best);
 
 		Prefab("NutHom", parent: menu, x: -3f, y: -1.5f).AddComponent<NutHom>();
 		Prefab("NutChoiLai", parent: menu, x: -1.5f, y: -1.5f).AddComponent<NutChoiLai>();
