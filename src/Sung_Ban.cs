@@ -27,6 +27,8 @@ public class Sung_Ban : MonoBehaviour {
 	void Update () {
 		if(loai==0)
 		{
+			if(Input.touchCount>0)
+			{
 				Touch touch=Input.GetTouch(0);
 				Vector3 vt=Camera.main.ScreenToWorldPoint(touch.position);
 				// Points at or below world y danhGioi are ignored for aiming.
@@ -37,14 +39,18 @@ public class Sung_Ban : MonoBehaviour {
 					float goc=Mathf.Atan2(vt.y-transform.position.y,vt.x-transform.position.x)*Mathf.Rad2Deg+90;
 					transform.eulerAngles=new Vector3(0,0,goc+50);
 				}
+			}
 			// The second touch is applied after the first, so it wins when both are above
 			// danhGioi.
+			if(Input.touchCount>1)
+			{
 			Touch touch1=Input.GetTouch(1);
 			Vector3 vt1=Camera.main.ScreenToWorldPoint(touch1.position);
 			if(vt1.y>danhGioi)
 			{
 				float goc=Mathf.Atan2(vt1.y-transform.position.y,vt1.x-transform.position.x)*Mathf.Rad2Deg+90;
 				transform.eulerAngles=new Vector3(0,0,goc+50);
+			}
 			}
 				if(Input.GetMouseButtonDown(0))
 				{
@@ -79,6 +85,8 @@ public class Sung_Ban : MonoBehaviour {
 			}
 			// The mouse check runs first, so a shot from it sets timeBan and blocks the touch
 			// paths this frame.
+			if(Input.touchCount>0)
+			{
 			Touch touch=Input.GetTouch(0);
 			vtClickBan=Camera.main.ScreenToWorldPoint(touch.position);
 			if(vtClickBan.y>danhGioi)
@@ -91,6 +99,9 @@ public class Sung_Ban : MonoBehaviour {
 					GameObject.Instantiate(Dan,new Vector3(transform.position.x,transform.position.y+0.3f,0),Quaternion.identity);
 				}
 			}
+			}
+			if(Input.touchCount>1)
+			{
 			Touch touch1=Input.GetTouch(1);
 			vtClickBan=Camera.main.ScreenToWorldPoint(touch1.position);
 			if(vtClickBan.y>danhGioi)
@@ -102,6 +113,7 @@ public class Sung_Ban : MonoBehaviour {
 					GameObject.Instantiate(thuClick,new Vector3(vtClickBan.x,vtClickBan.y,0),Quaternion.identity);
 					GameObject.Instantiate(Dan,new Vector3(transform.position.x,transform.position.y+0.3f,0),Quaternion.identity);
 				}
+			}
 			}
 		}
 		else

@@ -31,9 +31,10 @@ namespace UnityEngine {
 		public static bool GetMouseButton(int button) {
 			return button == 0 && held;
 		}
-		// A touch that is not there is one at (0, 0).
+		// Asking for a touch that is not there throws, as in Unity.
 		public static Touch GetTouch(int index) {
-			return index < touches.Length ? touches[index] : new Touch();
+			if (index >= touches.Length) { throw new System.ArgumentException("Index out of bounds."); }
+			return touches[index];
 		}
 		// For the start: the mouse at these pixels, pressed or not.
 		public static void SetMouse(Vector3 pixels, bool pressed) {

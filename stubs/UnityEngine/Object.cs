@@ -132,9 +132,15 @@ namespace UnityEngine {
 		public void StartCoroutine(IEnumerator routine) {
 			if (routine.MoveNext()) { Engine.routines.Add((this, routine)); }
 		}
+		// An exception in a script is printed and the frame goes on, as in Unity.
 		internal void Call(string method, params object[] args) {
 			var m = GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-			if (m != null && m.GetParameters().Length == args.Length) { m.Invoke(this, args); }
+			if (m == null || m.GetParameters().Length != args.Length) { return; }
+			try {
+				m.Invoke(this, args);
+			} catch (System.Reflection.TargetInvocationException e) {
+				Debug.Log(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+			}
 		}
 	}
 }
