@@ -62,10 +62,10 @@ public class swipe : MonoBehaviour {
 		{
 		
 			// Each frame it rises by speed_nhay, which drops 0.04 per second; the jump ends once
-			// it is under 0.07.
+			// it is under 0.
 			speed_nhay=speed_nhay-0.04f*Time.deltaTime;
 		transform.position=new Vector3(transform.position.x,transform.position.y+speed_nhay,0);
-		if(speed_nhay<0.07f)
+		if(speed_nhay<0f)
 			{
 		nhayMax=false;
 		checkNhay=false;

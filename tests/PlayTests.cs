@@ -177,15 +177,16 @@ public class PlayTests : GameTest {
 		Load("Man2");
 		GameObject play = Find("Play");
 		float y = play.transform.position.y;
-		Do("swipe 0 -4.5 0 -3.6");
-		Assert.True(play.transform.position.y > y + 0.02f);
+		Do("swipe 0 -4.5 0 -3.6", "wait 0.1");
+		Assert.True(play.transform.position.y > y + 0.1f);
 		Assert.True(play.GetComponent<Animator>().GetBool("Jump"));
 		Assert.NotNull(Find("AmNhay"));
 		Do("wait 0.5", "swipe 0 -4.5 0 -3.6");
 		Assert.Null(Find("AmNhay"));
+		Do("wait 1.4");
 		Assert.False(play.GetComponent<Animator>().GetBool("Jump"));
 		Near(y, play.transform.position.y);
-		Do("wait 1.4", "swipe 0 -4.5 0 -3.6");
+		Do("swipe 0 -4.5 0 -3.6");
 		Assert.NotNull(Find("AmNhay"));
 	}
 
