@@ -21,8 +21,10 @@ public abstract class GameTest : IDisposable {
 		HienThiDiem.destroy = true;
 		Scenes.Register();
 	}
+	// The stand-in prints a script's exception and goes on, so each test also fails on one.
 	public void Dispose() {
 		Console.SetOut(console);
+		Assert.Equal(0, Printed("Exception"));
 	}
 
 	protected int Printed(string text) {

@@ -46,7 +46,6 @@ public class PlayTests : GameTest {
 		Near(0.8f, Find("Tay2").transform.position.x);
 		Do("click -2 2");
 		Assert.Equal(2, Engine.sceneObjects.Count(go => go.name == "Dan"));
-		Assert.Equal(0, Printed("Exception"));
 	}
 
 	[Fact]
