@@ -37,7 +37,7 @@ public class GoiDich : MonoBehaviour {
 			}
 			t=Time.time+0.2f;
 			// Int Range excludes 6, so rdd is 1 to 5 and case 6 never runs.
-			int rdd=(int)Random.Range(1,6);
+			int rdd=Random.Range(1,6);
 			// After a d6 spawn, checkDo moves ahead of checkDo1 and further d6 rolls become d4
 			// until tdo passes. Then checkDo1 catches up and tdo is pushed 2000 s ahead.
 			if(checkDo==checkDo1)

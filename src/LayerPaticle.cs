@@ -5,8 +5,8 @@ public class LayerPaticle : MonoBehaviour {
 	public int _layerIndex;
 	// Use this for initialization
 	void Start () {
-		((Renderer)GetComponent <ParticleSystem> ().GetComponent <Renderer> ()).sortingLayerName = layerName;
-		((Renderer)GetComponent <ParticleSystem> ().GetComponent <Renderer> ()).sortingOrder = _layerIndex;
+		GetComponent <ParticleSystem> ().GetComponent <Renderer> ().sortingLayerName = layerName;
+		GetComponent <ParticleSystem> ().GetComponent <Renderer> ().sortingOrder = _layerIndex;
 	}
 
 }
