@@ -17,7 +17,6 @@ public class Dan : MonoBehaviour {
 	private float t;
 	private float checky;
 	private float checkx;
-	private GameObject Tay_Play;
 	private float z;
 	// Use this for initialization
 	void Start () {
@@ -26,7 +25,7 @@ public class Dan : MonoBehaviour {
 		GameObject vtdich = GameObject.FindWithTag ("ViTriClickBan");
 		if (vtdich) {
 			M=vtdich.transform.position;
-			Destroy(vtdich.gameObject);
+			Destroy(vtdich);
 		}
 		// Random.Range with ints excludes the max, so rd is 1, 2 or 3; the same roll picks the
 		// sound and the side drift in Update.

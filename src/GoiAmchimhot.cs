@@ -5,8 +5,7 @@ public class GoiAmchimhot : MonoBehaviour {
 	private float t;
 	void Start () {
 		// The first bird sound comes 1 to 10 s after start.
-		float ss=Random.Range(1f,10f);//tạo thời gian áp dụng cho lần đầu tiên
-		t=Time.time+ss;
+		t=Time.time+Random.Range(1f,10f);//tạo thời gian áp dụng cho lần đầu tiên
 	}
 	
 	void Update () {
@@ -14,8 +13,7 @@ public class GoiAmchimhot : MonoBehaviour {
 		// Only one bird sound at a time: a new one waits until the tagged object is gone and the
 		// delay is over.
 		if (!a && Time.time>t){
-			float ss1=Random.Range(1f,10f);
-			t=Time.time+ss1;//thời gian đợi để gọi am chim hót
+			t=Time.time+Random.Range(1f,10f);//thời gian đợi để gọi am chim hót
 			Instantiate(amChimHot,new Vector3(0f,0f,0f) , Quaternion.identity);	
 		}
 	}

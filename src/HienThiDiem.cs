@@ -42,7 +42,6 @@ public class HienThiDiem : MonoBehaviour {
 	//het bien diem do
 
 	private int diemChay1;
-	private int diemChay;
 	private int DNghin;
 	private int DTram;
 	private int DChuc;
@@ -180,7 +179,7 @@ public class HienThiDiem : MonoBehaviour {
 			if (score == checkScore) {
 				GameObject sss = GameObject.FindWithTag("SoDiemChay");	
 				if(sss){
-					Destroy(sss.gameObject);	
+					Destroy(sss);	
 				}
 				else{
 				// The live counter uses closer spacing than the end screens.
@@ -231,7 +230,7 @@ public class HienThiDiem : MonoBehaviour {
 			} else if (score > checkScore) {
 				GameObject sss = GameObject.FindWithTag("SoDiemChay");	
 				if(sss){
-					Destroy(sss.gameObject);	
+					Destroy(sss);	
 				}
 				else{
 				khoangcachso=0.16f;

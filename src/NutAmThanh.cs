@@ -29,11 +29,9 @@ public class NutAmThanh : MonoBehaviour {
 					if(Mathf.Abs(mousePos.y - transform.position.y) < chinhClick){
 			
 
-						int a;
-						a=PlayerPrefs.GetInt("AmThanh");
 						// Toggling adds one to the count instead of flipping a bool, so only the
 						// count's parity matters.
-						PlayerPrefs.SetInt("AmThanh",a+1);
+						PlayerPrefs.SetInt("AmThanh",PlayerPrefs.GetInt("AmThanh")+1);
 						if(PlayerPrefs.GetInt("AmThanh")%2==1){
 							Instantiate(TatAm , transform.position , Quaternion.identity);
 						}

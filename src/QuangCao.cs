@@ -4,8 +4,7 @@ public class QuangCao : MonoBehaviour {
 	int check=10;
 	void Start () {
 	// Range(1,6) yields 1 to 5, so ads are set up on one load in five.
-	int a=Random.Range(1,6);
-		if(a==3)
+		if(Random.Range(1,6)==3)
 		{
 		SA_Singleton<UM_AdManager>.instance.Init();
 		check=0;

@@ -11,7 +11,6 @@ public class Sung_Ban : MonoBehaviour {
 	public Transform vtTay;
 	public float danhGioi=-3.45f;
 	public float timeDoiban=0.9f;
-	private float speed1; 
 	private float timeBan;
 	private float timeMat;
 	public int loai;

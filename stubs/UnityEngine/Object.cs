@@ -57,9 +57,6 @@ namespace UnityEngine {
 			transform = new Transform { gameObject = this };
 			if (inScene) { Engine.objects.Add(this); }
 		}
-		public GameObject gameObject {
-			get { return this; }
-		}
 		public T GetComponent<T>() {
 			return components.OfType<T>().FirstOrDefault();
 		}
