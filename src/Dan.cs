@@ -11,20 +11,20 @@ public class Dan : MonoBehaviour {
 	public GameObject amThanh3;
 
 	public float speed;
-	private Vector3 M;
+	private Vector3 mucTieu;
 	private int rd;
 	private int kieu;
 	private float t;
 	private float checky;
 	private float checkx;
-	private float z;
+	private float goc;
 	// Use this for initialization
 	void Start () {
 		checkx=transform.position.x;
 		checky = transform.position.y;
 		GameObject vtdich = GameObject.FindWithTag ("ViTriClickBan");
 		if (vtdich) {
-			M=vtdich.transform.position;
+			mucTieu=vtdich.transform.position;
 			Destroy(vtdich);
 		}
 		// Random.Range with ints excludes the max, so rd is 1, 2 or 3; the same roll picks the
@@ -37,14 +37,14 @@ public class Dan : MonoBehaviour {
 		if(rd>=3){Instantiate(amThanh3,new Vector3(0f,0f,0f),Quaternion.identity);}
 		//Het phat am thanh
 
-		if(M.y>0f){t=Time.time+0.6f;}
-		else if(M.y<=0f && M.y>=-3.89f){t=Time.time+0.2f;}
+		if(mucTieu.y>0f){t=Time.time+0.6f;}
+		else if(mucTieu.y<=0f && mucTieu.y>=-3.89f){t=Time.time+0.2f;}
 
 		// A click almost on top of the shot gives no usable aim angle, so it switches to the
 		// vertical mode instead.
-		if(Mathf.Abs(M.y-transform.position.y)<0.5f)// trường hợp vị trí tay play gần bằng Y của Dan
+		if(Mathf.Abs(mucTieu.y-transform.position.y)<0.5f)// trường hợp vị trí tay play gần bằng Y của Dan
 		{
-			if(Mathf.Abs(M.x-transform.position.x)<0.3f)// trường hợp vị trí tay play gần bằng X của Dan
+			if(Mathf.Abs(mucTieu.x-transform.position.x)<0.3f)// trường hợp vị trí tay play gần bằng X của Dan
 			{
 				kieu=1; // tình huống này phóng ra phải quay 180 độ
 				transform.eulerAngles=new Vector3(0f,0f,0f);
@@ -59,11 +59,11 @@ public class Dan : MonoBehaviour {
 		if (kieu==0){
 			// Both axes must still be more than 0.1 away; once either is close, khoa drops for
 			// good and the shot keeps the last angle.
-			if(Mathf.Abs(transform.position.x-M.x)>0.1f && Mathf.Abs(transform.position.y-M.y)>0.1f && khoa){
+			if(Mathf.Abs(transform.position.x-mucTieu.x)>0.1f && Mathf.Abs(transform.position.y-mucTieu.y)>0.1f && khoa){
 				// Atan2 gives the angle from the shot to the target; +90 then +180 turns it so
 				// local up points at the target.
-				z= Mathf.Atan2(M.y-transform.position.y,M.x-transform.position.x)*Mathf.Rad2Deg+90;
-				transform.eulerAngles=new Vector3(0f,0f,z+180);
+				goc= Mathf.Atan2(mucTieu.y-transform.position.y,mucTieu.x-transform.position.x)*Mathf.Rad2Deg+90;
+				transform.eulerAngles=new Vector3(0f,0f,goc+180);
 				
 				transform.Translate(Vector2.up*speed*Time.deltaTime);
 				// Side drift only lasts until t, which is 0.6 s for targets above y 0 and 0.2 s
@@ -77,7 +77,7 @@ public class Dan : MonoBehaviour {
 			}
 			else { khoa=false;}
 			if(khoa==false){
-				transform.eulerAngles=new Vector3(0f,0f,z+180);
+				transform.eulerAngles=new Vector3(0f,0f,goc+180);
 				transform.Translate(Vector2.up*(speed+4f)*Time.deltaTime);
 			}
 			// Landing below y -3.6 within 4 units of the start x counts as caught and sends the

@@ -9,10 +9,10 @@ public class GoiAmchimhot : MonoBehaviour {
 	}
 	
 	void Update () {
-		GameObject a = GameObject.FindWithTag("AmChimHot");	
+		GameObject chimHot = GameObject.FindWithTag("AmChimHot");	
 		// Only one bird sound at a time: a new one waits until the tagged object is gone and the
 		// delay is over.
-		if (!a && Time.time>t){
+		if (!chimHot && Time.time>t){
 			t=Time.time+Random.Range(1f,10f);//thời gian đợi để gọi am chim hót
 			Instantiate(amChimHot,new Vector3(0f,0f,0f) , Quaternion.identity);	
 		}

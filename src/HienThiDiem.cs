@@ -177,9 +177,9 @@ public class HienThiDiem : MonoBehaviour {
 			// Old digits are removed one per frame. New ones are drawn only when none tagged
 			// SoDiemChay are left, so a redraw can take several frames.
 			if (score == checkScore) {
-				GameObject sss = GameObject.FindWithTag("SoDiemChay");	
-				if(sss){
-					Destroy(sss);	
+				GameObject soDiemChay = GameObject.FindWithTag("SoDiemChay");	
+				if(soDiemChay){
+					Destroy(soDiemChay);	
 				}
 				else{
 				// The live counter uses closer spacing than the end screens.
@@ -228,9 +228,9 @@ public class HienThiDiem : MonoBehaviour {
 				}
 				}
 			} else if (score > checkScore) {
-				GameObject sss = GameObject.FindWithTag("SoDiemChay");	
-				if(sss){
-					Destroy(sss);	
+				GameObject soDiemChay = GameObject.FindWithTag("SoDiemChay");	
+				if(soDiemChay){
+					Destroy(soDiemChay);	
 				}
 				else{
 				khoangcachso=0.16f;

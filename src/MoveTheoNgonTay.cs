@@ -5,8 +5,8 @@ using UnityEngine;
 /// the strip below y -3.45.
 /// </summary>
 public class MoveTheoNgonTay : MonoBehaviour {
-	float ms; 
-	float aa;
+	float lastMouseX; 
+	float deltaX;
 	// Use this for initialization
 	void Start () {
 	}
@@ -22,15 +22,15 @@ public class MoveTheoNgonTay : MonoBehaviour {
 				
 				// Resetting the anchor on press stops the launcher from jumping by the distance
 				// from the previous touch.
-				ms=mousePos.x;
+				lastMouseX=mousePos.x;
 				
 			}
 			
 			if(Input.GetMouseButton(0)){
-				aa=mousePos.x-ms;
-				if(aa!=0 && mousePos.y<-3.45f){
-					ms=mousePos.x;
-					transform.position=new Vector3(transform.position.x+aa,transform.position.y,0); 
+				deltaX=mousePos.x-lastMouseX;
+				if(deltaX!=0 && mousePos.y<-3.45f){
+					lastMouseX=mousePos.x;
+					transform.position=new Vector3(transform.position.x+deltaX,transform.position.y,0); 
 				}
 			}
 						
@@ -39,15 +39,15 @@ public class MoveTheoNgonTay : MonoBehaviour {
 			Vector3 mousePos =Camera.main.ScreenToWorldPoint(Input.mousePosition);
 			if(Input.GetMouseButtonDown(0) && mousePos.y<-3.45f){
 				
-				ms=mousePos.x;
+				lastMouseX=mousePos.x;
 				
 			}
 			
 			if(Input.GetMouseButton(0)){
-				aa=mousePos.x-ms;
-				if(aa>0 && mousePos.y<-3.45f){
-					ms=mousePos.x;
-					transform.position=new Vector3(transform.position.x+aa,transform.position.y,0); 
+				deltaX=mousePos.x-lastMouseX;
+				if(deltaX>0 && mousePos.y<-3.45f){
+					lastMouseX=mousePos.x;
+					transform.position=new Vector3(transform.position.x+deltaX,transform.position.y,0); 
 				}
 			}
 			
@@ -57,15 +57,15 @@ public class MoveTheoNgonTay : MonoBehaviour {
 			Vector3 mousePos =Camera.main.ScreenToWorldPoint(Input.mousePosition);
 			if(Input.GetMouseButtonDown(0) && mousePos.y<-3.45f){
 				
-				ms=mousePos.x;
+				lastMouseX=mousePos.x;
 				
 			}
 			
 			if(Input.GetMouseButton(0)){
-				aa=mousePos.x-ms;
-				if(aa<0 && mousePos.y<-3.45f){
-					ms=mousePos.x;
-					transform.position=new Vector3(transform.position.x+aa,transform.position.y,0); 
+				deltaX=mousePos.x-lastMouseX;
+				if(deltaX<0 && mousePos.y<-3.45f){
+					lastMouseX=mousePos.x;
+					transform.position=new Vector3(transform.position.x+deltaX,transform.position.y,0); 
 				}
 			}
 			

@@ -18,8 +18,8 @@ public class NutAmThanh : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Clicks are ignored while a Help object exists.
-		GameObject aa = GameObject.FindWithTag("Help");	
-		if(!aa){
+		GameObject huongDan = GameObject.FindWithTag("Help");	
+		if(!huongDan){
 			// Waits at least 0.1 s between handled clicks.
 			if (Input.GetMouseButtonDown (0) && Time.time>t) {
 				t=Time.time+0.1f;

@@ -10,8 +10,8 @@ public class NutChoiLai : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// While an object tagged "Help" exists, this button ignores clicks.
-		GameObject object1=GameObject.FindWithTag("Help");
-		if(object1==null)
+		GameObject huongDan=GameObject.FindWithTag("Help");
+		if(huongDan==null)
 		{
 			if(Input.GetMouseButtonDown(0))
 			{

@@ -9,8 +9,8 @@ public class NutHelp : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Ignored while a "Help"-tagged object exists.
-		GameObject object1=GameObject.FindWithTag("Help");
-		if(object1==null)
+		GameObject huongDan=GameObject.FindWithTag("Help");
+		if(huongDan==null)
 		{
 			if(Input.GetMouseButtonDown(0))
 			{

@@ -9,8 +9,8 @@ public class NutHom : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Same 0.6-unit hit square as the other buttons, skipped while "Help" exists.
-		GameObject object1=GameObject.FindWithTag("Help");
-		if(object1==null)
+		GameObject huongDan=GameObject.FindWithTag("Help");
+		if(huongDan==null)
 		{
 			if(Input.GetMouseButtonDown(0))
 			{

@@ -20,8 +20,8 @@ public class PlayDead : MonoBehaviour {
 	{
 		if(loai==1)
 		{
-		GameObject object1=GameObject.FindWithTag("MainNut");
-		if(object1==null)
+		GameObject mainNut=GameObject.FindWithTag("MainNut");
+		if(mainNut==null)
 		{
 			GameObject.Instantiate(MainNut,new Vector3(0,0,0),Quaternion.identity);
 		}

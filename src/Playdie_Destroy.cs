@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Playdie_Destroy : MonoBehaviour {
 	public int loai;
-	bool k=true;
+	bool waitingForPlay=true;
 	// Use this for initialization
 	void Start () {
 		
@@ -13,8 +13,8 @@ public class Playdie_Destroy : MonoBehaviour {
 		// loai 0 goes as soon as no "Play" object exists.
 		if(loai==0)
 		{
-			GameObject object1=GameObject.FindWithTag("Play");
-			if (object1==null)
+			GameObject play=GameObject.FindWithTag("Play");
+			if (play==null)
 			{
 				Destroy(gameObject);
 			}
@@ -22,14 +22,14 @@ public class Playdie_Destroy : MonoBehaviour {
 		else
 		if(loai==1)
 		{
-			// loai 1 first waits to see a "Play" object, latching k false, and only then goes once
-			// it is gone.
-			GameObject object1=GameObject.FindWithTag("Play");
-			if(object1!=null)
+			// loai 1 first waits to see a "Play" object, latching waitingForPlay false, and only then
+			// goes once it is gone.
+			GameObject play=GameObject.FindWithTag("Play");
+			if(play!=null)
 			{
-				k=false;
+				waitingForPlay=false;
 			}
-			if(k==false&&object1==null)
+			if(waitingForPlay==false&&play==null)
 			{
 				Destroy(gameObject);
 			}

@@ -15,8 +15,8 @@ public class QuangCao : MonoBehaviour {
 	// The interstitial is shown once, on the first frame a "MainNut" object exists.
 	if(check==0)
 		{
-			GameObject object1=GameObject.FindWithTag("MainNut");
-		if(object1!=null)
+			GameObject mainNut=GameObject.FindWithTag("MainNut");
+		if(mainNut!=null)
 				{
 	SA_Singleton<UM_AdManager>.instance.StartInterstitialAd();
 		check=1;

@@ -32,8 +32,8 @@ public class Share : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		GameObject object1=GameObject.FindWithTag("Help");
-		if(object1==null)
+		GameObject huongDan=GameObject.FindWithTag("Help");
+		if(huongDan==null)
 		{
 			Vector3 vt=Camera.main.ScreenToWorldPoint(Input.mousePosition);
 			if(Input.GetMouseButtonDown(0))

@@ -15,8 +15,8 @@ public class VaCham_Dan : MonoBehaviour {
 		// below.
 		if(loai ==0)
 		{
-			GameObject object1=GameObject.FindWithTag("KillAll");
-			if(object1!=null)
+			GameObject killAll=GameObject.FindWithTag("KillAll");
+			if(killAll!=null)
 			{
 				// Bounds are x between -6.08 and 5.08 and y below 7.78; objects outside them score
 				// nothing.

@@ -11,8 +11,8 @@ public class rate : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Ignored while a "Help"-tagged object exists.
-		GameObject object1=GameObject.FindWithTag("Help");
-		if(object1==null)
+		GameObject huongDan=GameObject.FindWithTag("Help");
+		if(huongDan==null)
 		{
 		Vector3 vt=Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		if(Input.GetMouseButtonDown(0))

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class swipe : MonoBehaviour {
-	private float sss;
+	private float speed_nhay_dau;
 	public GameObject demo;
 	float startTime;
 	Vector2 startPos;
@@ -16,9 +16,10 @@ public class swipe : MonoBehaviour {
 	void Start ()
 	{
 		animatorNhay = GetComponent<Animator>();
-		// Start raises speed_nhay by 1%, from 0.05 to 0.0505, and keeps that in sss for resetting.
+		// Start raises speed_nhay by 1%, from 0.05 to 0.0505, and keeps that in speed_nhay_dau for
+		// resetting.
 		speed_nhay=speed_nhay+speed_nhay*0.01f;
-		sss=speed_nhay;
+		speed_nhay_dau=speed_nhay;
 	}
 	
 	// Update is called once per frame
@@ -69,7 +70,7 @@ public class swipe : MonoBehaviour {
 			{
 		nhayMax=false;
 		checkNhay=false;
-		speed_nhay=sss;
+		speed_nhay=speed_nhay_dau;
 			}
 		}
 	}
