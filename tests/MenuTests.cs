@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The end menu (MainNut) and its buttons: jobs 3 to 8 and 15.
+// The end menu (MainNut): its buttons, the ad and the end scores.
 public class MenuTests : GameTest {
 	[Fact]
 	public void HelpButtonCyclesTheTutorialCountersAndOpensHelp() {

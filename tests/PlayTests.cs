@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The round: jobs 9 to 14 and 16 to 18.
+// The round: the launcher, enemies, hits, score, death, ground, jump and bird song.
 public class PlayTests : GameTest {
 	static GameObject Bullet() {
 		return Find("Dan");

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The logo, help and intro scenes: jobs 1, 2 and 19.
+// The logo, help and intro scenes.
 public class StartTests : GameTest {
 	[Fact]
 	public void LogoOpensHelpUntilTheTutorialIsSeenOrSkippedThenTheGame() {
